@@ -15,10 +15,10 @@ public static class Example
     public static void Main()
     {
         Scene().Share(new[] { PlatformType.WeChatMoments, PlatformType.SinaWeibo }, "Share", ok => Debug.Log("Shared: " + ok));
-        MonoBehaviour.Tick(0);
-        MonoBehaviour.Tick(0);
+        for (int i = 0; i < 3; i++)
+            MonoBehaviour.Tick(0);
         ShareSDK sdk = GameEnviroment.Instance.GetComponent<ShareSDK>();
-        Debug.Log(string.Join(", ", sdk.platforms) + ": " + sdk.content["text"] + ", " + sdk.content["imagePath"]);
+        Debug.Log(sdk.content["text"] + " " + sdk.content["imagePath"]);
         sdk.shareHandler(1, ResponseState.Success, 0, null);
     }
 }

@@ -4,9 +4,6 @@ public class GameEnviroment : MonoBehaviour
 {
     public static GameEnviroment Instance;
 
-    /// <summary>
-    /// Lets design events go to GameAnalytics.
-    /// </summary>
     public bool EnableGA;
 
     void Awake()

@@ -90,6 +90,8 @@ public class ShareScreenClip : MonoBehaviour
         yield return new WaitForEndOfFrame();
 
         Application.CaptureScreenshot("Shot4Share.png");
+        // The file is written at end of frame.
+        yield return new WaitForEndOfFrame();
         // Must use the same file name passed to CaptureScreenshot.
         content.SetImagePath(Application.persistentDataPath + "/Shot4Share.png");
 

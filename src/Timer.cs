@@ -4,9 +4,6 @@ using System.Collections;
 
 public static class Timer
 {
-    /// <summary>
-    /// Calls func once, delay seconds from now.
-    /// </summary>
     public static void AddDelayFunc(float delay, Action func)
     {
         BaseApplication.BaseSingleton.StartCoroutine(_Delay(delay, func));

@@ -1,4 +1,4 @@
-// Stand-in for the GameAnalytics SDK: keeps and logs each design event instead of sending it.
+// Stand-in for the GameAnalytics SDK: keeps each design event instead of sending it.
 using System.Collections.Generic;
 
 namespace GameAnalyticsSDK.Wrapper;
@@ -7,9 +7,5 @@ public static class GA_Wrapper
 {
     public static readonly List<string> DesignEvents = new();
 
-    public static void AddDesignEvent(string eventName)
-    {
-        DesignEvents.Add(eventName);
-        UnityEngine.Debug.Log("Design event: " + eventName);
-    }
+    public static void AddDesignEvent(string eventName) => DesignEvents.Add(eventName);
 }

@@ -1,6 +1,7 @@
-// Stand-in for the ShareSDK plug-in: keeps what it is handed; a call of shareHandler answers.
+// Stand-in for the ShareSDK plug-in: keeps what it is handed and reads its image; a call of shareHandler answers.
 using System;
 using System.Collections;
+using System.IO;
 using UnityEngine;
 
 namespace cn.sharesdk.unity3d;
@@ -28,8 +29,11 @@ public class ShareSDK : MonoBehaviour
     public PlatformType[] platforms;
     public ShareContent content;
 
-    public void ShowPlatformList(PlatformType[] platforms, ShareContent content, int x, int y) =>
+    public void ShowPlatformList(PlatformType[] platforms, ShareContent content, int x, int y)
+    {
+        File.ReadAllBytes((string)content["imagePath"]);
         (this.platforms, this.content) = (platforms, content);
+    }
 
     public void ShareContent(PlatformType platform, ShareContent content) => ShowPlatformList(new[] { platform }, content, 0, 0);
 }

@@ -61,9 +61,15 @@ public class WaitForSeconds(float seconds)
 
 public static class Application
 {
-    public static readonly string persistentDataPath = Directory.CreateDirectory(Path.GetTempPath() + "persistentData").FullName;
+    public static readonly string persistentDataPath = Directory.CreateTempSubdirectory().FullName;
 
-    public static void CaptureScreenshot(string filename) => File.WriteAllBytes(persistentDataPath + "/" + filename, new byte[0]);
+    public static void CaptureScreenshot(string filename) => new MonoBehaviour().StartCoroutine(Write(persistentDataPath + "/" + filename));
+
+    static IEnumerator Write(string path)
+    {
+        yield return null;
+        File.WriteAllBytes(path, new byte[0]);
+    }
 }
 
 public static class Debug

@@ -9,21 +9,21 @@ public class ShareScreenClipTests
     readonly PlatformType[] platforms = { PlatformType.WeChatMoments, PlatformType.SinaWeibo };
     readonly List<bool> results = new();
 
-    static ShareSDK TwoFrames()
+    static ShareSDK ThreeFrames()
     {
-        MonoBehaviour.Tick(0);
-        MonoBehaviour.Tick(0);
+        for (int i = 0; i < 3; i++)
+            MonoBehaviour.Tick(0);
         return GameEnviroment.Instance.GetComponent<ShareSDK>();
     }
 
-    static void Answer(ResponseState state) => TwoFrames().shareHandler(1, state, 0, null);
+    static void Answer(ResponseState state) => ThreeFrames().shareHandler(1, state, 0, null);
 
     [Fact]
     public void ClipShareSendsTextsAndImageAndAnswersOnce()
     {
         Example.Scene();
         ShareScreenClip.ClipShare(platforms, "Failed", results.Add);
-        ShareContent content = TwoFrames().content;
+        ShareContent content = ThreeFrames().content;
         Assert.Equal("Look at my game!", content["text"]);
         Assert.Equal(Application.persistentDataPath + "/Shot4Share.png", content["imagePath"]);
         Answer(ResponseState.Fail);
@@ -45,7 +45,7 @@ public class ShareScreenClipTests
         Assert.Contains("Shared", GA_Wrapper.DesignEvents);
 
         ShareScreenClip.ClipShare(platforms, "Shared");
-        TwoFrames();
+        ThreeFrames();
         Assert.True(clip.activeSelf);
         MonoBehaviour.Tick(5);
         Assert.False(clip.activeSelf);
@@ -57,7 +57,7 @@ public class ShareScreenClipTests
         Example.Scene();
         ShareScreenClip.WeChatOnly = true;
         ShareScreenClip.ClipShare(platforms, "WeChat");
-        ShareSDK sdk = TwoFrames();
+        ShareSDK sdk = ThreeFrames();
         ShareScreenClip.WeChatOnly = false;
         Assert.Equal(new[] { PlatformType.WeChatMoments }, sdk.platforms);
         Assert.False(sdk.content.ContainsKey("text"));
